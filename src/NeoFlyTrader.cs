@@ -191,7 +191,7 @@ namespace NeoFlyTrader
                 // button reads matching values; the benefit uses the arrival's price.
                 dataGridView1.Rows[e.RowIndex].Cells[8].Value = buyUnitPrice * quantityToSell;
                 dataGridView1.Rows[e.RowIndex].Cells[9].Value = Int32.Parse(lb_payload.Text) - buyUnitWeight * quantityToSell;
-                dataGridView1.Rows[e.RowIndex].Cells[6].Value = quantityToSell * (sellUnitPrice - buyUnitPrice);
+                dataGridView1.Rows[e.RowIndex].Cells[6].Value = (int)(quantityToSell * (sellUnitPrice - buyUnitPrice));
                 this.database.Close();
             }
         }
