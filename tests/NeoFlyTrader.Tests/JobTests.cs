@@ -1,0 +1,170 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static NeoFlyTrader.Tests.StandIn;
+
+namespace NeoFlyTrader.Tests
+{
+    /// <summary>One test for each job of the program, driven through the form's controls.</summary>
+    [Collection("Form")]
+    public class JobTests
+    {
+        const string Markets = "INSERT INTO goodsMarket VALUES (100, 'Beer', 1, 60, '2.5', 1000, 'LFPG', 0, '01/01/2026 00:00:00', 48);" +
+            "INSERT INTO goodsMarket VALUES (101, 'Beer', 1, 80, '2.5', 700, 'EGLL', 1, '01/01/2026 00:00:00', 48);";
+
+        [Fact]
+        public void StartShowsTheCurrentPilotWithItsPlanesAtItsAirport()
+        {
+            using (var form = StartForm(NewDatabase("UPDATE currentpilot SET pilotID = 2;")))
+            {
+                Assert.Equal(new[] { "Jane Doe", "John Smith" }, Items(form, "cb_pilots"));
+                Assert.Equal("John Smith", Get<ComboBox>(form, "cb_pilots").SelectedItem);
+                Assert.Equal(new[] { "Cessna 208" }, Items(form, "cb_planes"));
+                Assert.Equal(new[] { "EGLL", "120000", "8750", "1500", "0", "2510", "67%", "7%" },
+                    Labels(form, "lb_icao", "lb_cash", "lb_tow", "lb_fuelw", "lb_goodsPayload", "lb_payload", "lb_fuelPercentage", "lb_payloadPercentage"));
+                Assert.Equal(new[] { "Pilot:170", "Cargo:0" }, Stations(form));
+            }
+        }
+
+        [Fact]
+        public void ChangingPilotShowsItsIcaoCashAndPlanes()
+        {
+            using (var form = StartForm(NewDatabase()))
+            {
+                Get<ComboBox>(form, "cb_pilots").SelectedIndex = 1;
+
+                Assert.Equal(new[] { "EGLL", "120000" }, Labels(form, "lb_icao", "lb_cash"));
+                Assert.Equal(new[] { "Cessna 208" }, Items(form, "cb_planes"));
+            }
+        }
+
+        [Fact]
+        public void ChangingPlaneShowsItsWeightsAndPercentages()
+        {
+            using (var form = StartForm(NewDatabase()))
+            {
+                Assert.Equal(new[] { "Cessna 172", "King Air 350" }, Items(form, "cb_planes"));
+                Get<ComboBox>(form, "cb_planes").SelectedIndex = 1;
+
+                Assert.Equal(new[] { "15000", "2000", "3730", "55%", "5%" },
+                    Labels(form, "lb_tow", "lb_fuelw", "lb_payload", "lb_fuelPercentage", "lb_payloadPercentage"));
+            }
+        }
+
+        [Fact]
+        public void TypingTheLoadUpdatesPayloadAndLoadSheet()
+        {
+            using (var form = StartForm(NewDatabase()))
+            {
+                var pax = Get<TextBox>(form, "tb_pax");
+                var missionPayload = Get<TextBox>(form, "tb_missionPayload");
+                missionPayload.Text = "400";
+                Assert.Equal(new[] { "Pilot:170", "Cargo:400" }, Stations(form));
+
+                pax.Text = "3";
+                Assert.Equal(new[] { "100", "86%" }, Labels(form, "lb_payload", "lb_payloadPercentage"));
+                Assert.Equal(new[] { "Pilot:170", "Passenger 1:170", "Passenger 2:170", "Passenger 3:60", "Cargo:0" }, Stations(form));
+
+                pax.Text = "";
+                Assert.Equal("0", pax.Text);
+                foreach (var box in new[] { pax, missionPayload, Get<TextBox>(form, "tb_pilotWeight") })
+                {
+                    Assert.True(KeyRefused(box, 'x'));
+                    Assert.False(KeyRefused(box, '7'));
+                    Assert.False(KeyRefused(box, '\b'));
+                }
+            }
+        }
+
+        [Fact]
+        public void SearchWithEnterDrawsMissingMarketsAndListsTheirPairs()
+        {
+            string db = NewDatabase();
+            using (var form = StartForm(db))
+            {
+                Get<TextBox>(form, "tb_arrival").Text = "egll";
+                Call(Get<TextBox>(form, "tb_arrival"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
+
+                Assert.NotEmpty(Column(db, "SELECT id FROM goodsMarket WHERE location = 'LFPG'"));
+                Assert.NotEmpty(Column(db, "SELECT id FROM goodsMarket WHERE location = 'EGLL'"));
+                var pairs = Column(db, "SELECT d.name || ' ' || (a.unitprice - d.unitprice) || ' ' || d.unitprice FROM goodsMarket d" +
+                    " JOIN goodsMarket a ON a.name = d.name WHERE d.location = 'LFPG' AND d.tradetype = 0 AND a.location = 'EGLL' AND a.tradetype = 1");
+                var listed = Get<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>()
+                    .Select(row => row.Cells[0].Value + " " + row.Cells[1].Value + " " + row.Cells[5].Value);
+                Assert.Equal(pairs.OrderBy(pair => pair), listed.OrderBy(pair => pair));
+            }
+        }
+
+        [Fact]
+        public void ForcedRegenerationDrawsBothMarketsAgainOnce()
+        {
+            string db = NewDatabase(Markets);
+            using (var form = StartForm(db))
+            {
+                var regenerate = Get<CheckBox>(form, "cb_regenerate");
+                regenerate.Checked = true;
+                Search(form, "EGLL");
+
+                Assert.False(regenerate.Checked);
+                Assert.Equal(0L, Scalar(db, "SELECT count(*) FROM goodsMarket WHERE id IN (100, 101)"));
+                Assert.Equal(2L, Scalar(db, "SELECT count(DISTINCT location) FROM goodsMarket"));
+            }
+        }
+
+        [Fact]
+        public void EditingTheQuantityRecomputesPriceFreeLbsAndBenefits()
+        {
+            using (var form = StartForm(NewDatabase(Markets)))
+            {
+                Search(form, "EGLL");
+                var grid = Get<DataGridView>(form, "dataGridView1");
+                grid.CurrentCell = grid.Rows[0].Cells[7];
+                grid.BeginEdit(true);
+                Assert.True(KeyRefused(grid.EditingControl, 'a'));
+                Assert.False(KeyRefused(grid.EditingControl, '4'));
+                grid.EditingControl.Text = "40";
+                grid.EndEdit();
+
+                Assert.Equal(new[] { "Beer 20 8 1000 2.5 60 800 40 2400 400" }, Trades(form));
+            }
+        }
+
+        [Fact]
+        public void BuyingStoresCargoAndRefreshesCashPayloadAndList()
+        {
+            string db = NewDatabase(Markets);
+            using (var form = StartForm(db))
+            {
+                Search(form, "EGLL");
+                var row = Get<DataGridView>(form, "dataGridView1").Rows[0];
+                var database = Get<Database>(form, "database");
+                var pilot = Get<Pilot>(form, "currentPilot");
+                Assert.Equal("Beer 20 8 1000 2.5 60 4000 200 12000 0", Trades(form)[0]);
+
+                // What the Buy button's handler does once the purchase is confirmed.
+                database.Open();
+                database.buyGoods(new Cargo
+                {
+                    planeId = 1,
+                    name = (string)row.Cells[0].Value,
+                    type = database.GetGoodType("Beer"),
+                    buyPrice = (int)row.Cells[5].Value,
+                    quantity = (int)row.Cells[7].Value,
+                    locationBuy = pilot.icao,
+                    totalWeight = (double)row.Cells[4].Value * (int)row.Cells[7].Value,
+                    unitweight = (double)row.Cells[4].Value,
+                }, pilot);
+                Call(form, "RefreshUI");
+                Call(form, "ComputeDatas");
+                database.Close();
+
+                Assert.Equal(new[] { "1 Beer 200 LFPG 500" }, Column(db, "SELECT planeid || ' ' || name || ' ' || quantity || ' ' || locationBuy || ' ' || totalweight FROM cargo"));
+                Assert.Equal(800L, Scalar(db, "SELECT quantity FROM goodsMarket WHERE id = 100"));
+                Assert.Equal(38000L, Scalar(db, "SELECT cash FROM career WHERE id = 1"));
+                Assert.Equal(new[] { "38000", "500", "0" }, Labels(form, "lb_cash", "lb_goodsPayload", "lb_payload"));
+                Assert.Equal(new[] { "Pilot:170", "Cargo:500" }, Stations(form));
+                Assert.Equal(new[] { "Beer 20 8 800 2.5 60 0 0 0 0" }, Trades(form));
+            }
+        }
+    }
+}
