@@ -205,10 +205,8 @@ namespace NeoFlyTrader
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
             {
-                // The dot is swapped for a comma before parsing with the current culture, so this
-                // only parses as intended where the comma is the decimal separator; elsewhere 1.5
-                // would read as 15.
-                weight = Double.Parse(myReader.GetString(0).Replace('.', ','));
+                // The catalogue stores the weight with a dot, whatever the machine's culture.
+                weight = Double.Parse(myReader.GetString(0), CultureInfo.InvariantCulture);
             }
             myReader.Close();
             return Math.Round(weight,2);
@@ -255,9 +253,8 @@ namespace NeoFlyTrader
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
             {
-                // Same decimal-separator swap as the unit weight: a stored "0.3" parses as 0.3
-                // only under a comma-decimal culture.
-                probability = float.Parse(myReader.GetString(0).Replace('.', ','));
+                // Stored with a dot, as the unit weight.
+                probability = float.Parse(myReader.GetString(0), CultureInfo.InvariantCulture);
             }
             myReader.Close();
             return probability;

@@ -388,14 +388,14 @@ namespace NeoFlyTrader
                                 {
                                     maxWeight = 0;
                                 }
-                                // The count is capped by stock when cash covers it, otherwise by
-                                // cash. Example at 10$ per unit: 200 units, 150 in stock and 5000$
-                                // give 150; with 1000$ they give 100.
-                                if ((maxWeight > good.quantity) && ((maxWeight * good.unitPrice) <= (currentPilot.cash)))
+                                // The count is capped by stock, then by cash. Example at 10$ per
+                                // unit: 200 units, 150 in stock and 5000$ give 150; with 1000$
+                                // they give 100.
+                                if (maxWeight > good.quantity)
                                 {
                                     maxWeight = good.quantity;
                                 }
-                                else if ((maxWeight * good.unitPrice) > (currentPilot.cash))
+                                if ((maxWeight * good.unitPrice) > (currentPilot.cash))
                                 {
                                     maxWeight = (int)Math.Floor((Double)(currentPilot.cash / good.unitPrice));
                                 }

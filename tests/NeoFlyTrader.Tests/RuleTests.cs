@@ -71,6 +71,37 @@ namespace NeoFlyTrader.Tests
         }
 
         [Fact]
+        public void QuantityToBuyNeverPassesTheStockWhereCashCaps()
+        {
+            using (var form = StartForm(NewDatabase(Market(1, "Caviar", 300, "1", 50, "LFPG", 0) + Market(2, "Caviar", 400, "1", 10, "EGLL", 1))))
+            {
+                Get<ComboBox>(form, "cb_planes").SelectedIndex = 1;
+                Search(form, "EGLL");
+
+                // 3730 free lbs hold 3730 units and 50000$ buy 166, but only 50 are in stock.
+                Assert.Equal(new[] { "Caviar 100 100 50 1 300 5000 50 15000 3680" }, Trades(form));
+            }
+        }
+
+        [Fact]
+        public void DrawnGoodIsListedWithItsCatalogueWeight()
+        {
+            string db = NewDatabase("UPDATE goods SET probability = '1' WHERE name = 'Beer';" + Market(1, "Beer", 80, "2.5", 1300, "EGLL", 1));
+            using (var form = StartForm(db))
+            {
+                var database = Get<Database>(form, "database");
+                database.Open();
+                Call(form, "CreateGoods", "LFPG");
+                database.Close();
+                Execute(db, "UPDATE goodsMarket SET tradetype = 0 WHERE location = 'LFPG'");
+                Search(form, "EGLL");
+
+                var row = Get<DataGridView>(form, "dataGridView1").Rows[0];
+                Assert.Equal(new object[] { "Beer", 2.5, 200 }, new[] { row.Cells[0].Value, row.Cells[4].Value, row.Cells[7].Value });
+            }
+        }
+
+        [Fact]
         public void GeneratedMarketStaysWithin30PercentAndReplacesOnlyThatAirport()
         {
             string db = NewDatabase(Market(1, "Beer", 10, "2.5", 5000, "LFPG", 0) + Market(2, "Beer", 55, "2.5", 500, "EDDF", 1) + Cargo);
@@ -88,6 +119,7 @@ namespace NeoFlyTrader.Tests
                 // Medicine's probability is 1: it is always drawn. Stock spreads around the average
                 // of the other markets (Beer at EDDF), else around the good's default.
                 Assert.Contains("Medicine", Column(db, "SELECT name FROM goodsMarket WHERE location = 'LFPG'"));
+                Assert.Equal(0L, Scalar(db, "SELECT count(*) FROM goodsMarket m JOIN goods g ON g.name = m.name WHERE m.unitweight <> g.unitweight"));
                 var rows = Column(db, "SELECT m.unitprice || ' ' || g.unitprice || ' ' || m.quantity || ' ' || m.tradetype || ' ' || m.name FROM goodsMarket m JOIN goods g ON g.name = m.name WHERE location = 'LFPG'");
                 foreach (var row in rows.Select(row => row.Split(' ')))
                 {
