@@ -57,8 +57,8 @@ namespace NeoFlyTrader
                         dbPath = valuePair[1].Replace("\"", string.Empty);
                         if (!File.Exists(dbPath))
                         {
-                            MessageBox.Show("Your DB file don't exist. Please update your NeoFlyMP.ini file to point to your Neofly db target.", "Wrong database file path", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            Application.Exit();
+                            MessageBox.Show("Your DB file don't exist. Please update your NeoFlyTrader.ini file to point to your Neofly db target.", "Wrong database file path", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            Environment.Exit(1);
                         }
                     }
                 }
