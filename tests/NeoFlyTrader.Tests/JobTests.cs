@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -96,18 +97,19 @@ namespace NeoFlyTrader.Tests
         }
 
         [Fact]
-        public void ForcedRegenerationDrawsBothMarketsAgainOnce()
+        public void ForcedRegenerationAsksWhereGoodsAboardAreTradedAndDrawsOnce()
         {
-            string db = NewDatabase(Markets);
+            string db = NewDatabase(Markets + RuleTests.Cargo);
             using (var form = StartForm(db))
             {
                 var regenerate = Get<CheckBox>(form, "cb_regenerate");
                 regenerate.Checked = true;
+                Answer(DialogResult.No, DialogResult.Yes);
                 Search(form, "EGLL");
 
                 Assert.False(regenerate.Checked);
-                Assert.Equal(0L, Scalar(db, "SELECT count(*) FROM goodsMarket WHERE id IN (100, 101)"));
-                Assert.Equal(2L, Scalar(db, "SELECT count(DISTINCT location) FROM goodsMarket"));
+                Assert.Equal(new[] { "100" }, Column(db, "SELECT id FROM goodsMarket WHERE location = 'LFPG' OR refreshDate = '01/01/2026 00:00:00'"));
+                Assert.NotEqual(0L, Scalar(db, "SELECT count(*) FROM goodsMarket WHERE location = 'EGLL'"));
             }
         }
 
@@ -130,40 +132,34 @@ namespace NeoFlyTrader.Tests
         }
 
         [Fact]
-        public void BuyingStoresCargoAndRefreshesCashPayloadAndList()
+        public void BuyingAsksThenStoresCargoAndRefreshesCashPayloadAndList()
         {
             string db = NewDatabase(Markets);
             using (var form = StartForm(db))
             {
+                Get<ComboBox>(form, "cb_planes").SelectedIndex = 1;
                 Search(form, "EGLL");
-                var row = Get<DataGridView>(form, "dataGridView1").Rows[0];
-                var database = Get<Database>(form, "database");
-                var pilot = Get<Pilot>(form, "currentPilot");
-                Assert.Equal("Beer 20 8 1000 2.5 60 4000 200 12000 0", Trades(form)[0]);
+                var grid = Get<DataGridView>(form, "dataGridView1");
+                var click = new DataGridViewCellEventArgs(grid.Columns["Buy"].Index, 0);
+                Assert.Equal("Beer 20 8 1000 2.5 60 16660 833 49980 1647", Trades(form)[0]);
 
-                // What the Buy button's handler does once the purchase is confirmed.
-                database.Open();
-                database.buyGoods(new Cargo
-                {
-                    planeId = 1,
-                    name = (string)row.Cells[0].Value,
-                    type = database.GetGoodType("Beer"),
-                    buyPrice = (int)row.Cells[5].Value,
-                    quantity = (int)row.Cells[7].Value,
-                    locationBuy = pilot.icao,
-                    totalWeight = (double)row.Cells[4].Value * (int)row.Cells[7].Value,
-                    unitweight = (double)row.Cells[4].Value,
-                }, pilot);
-                Call(form, "RefreshUI");
-                Call(form, "ComputeDatas");
-                database.Close();
+                Answer(DialogResult.No);
+                Call(grid, "OnCellContentClick", click);
+                Assert.Equal(0L, Scalar(db, "SELECT count(*) FROM cargo"));
+                Assert.Equal(1000L, Scalar(db, "SELECT quantity FROM goodsMarket WHERE id = 100"));
+                Assert.Equal(50000L, Scalar(db, "SELECT cash FROM career WHERE id = 1"));
 
-                Assert.Equal(new[] { "1 Beer 200 LFPG 500" }, Column(db, "SELECT planeid || ' ' || name || ' ' || quantity || ' ' || locationBuy || ' ' || totalweight FROM cargo"));
-                Assert.Equal(800L, Scalar(db, "SELECT quantity FROM goodsMarket WHERE id = 100"));
-                Assert.Equal(38000L, Scalar(db, "SELECT cash FROM career WHERE id = 1"));
-                Assert.Equal(new[] { "38000", "500", "0" }, Labels(form, "lb_cash", "lb_goodsPayload", "lb_payload"));
-                Assert.Equal(new[] { "Pilot:170", "Cargo:500" }, Stations(form));
-                Assert.Equal(new[] { "Beer 20 8 800 2.5 60 0 0 0 0" }, Trades(form));
+                Answer(DialogResult.Yes);
+                DateTime before = DateTime.Now;
+                Call(grid, "OnCellContentClick", click);
+
+                Assert.Equal(new[] { "2 Beer 1 833 60 LFPG 2082 2.5" }, Column(db, "SELECT planeid || ' ' || name || ' ' || type || ' ' || quantity || ' ' || buyPrice || ' ' || locationBuy || ' ' || totalweight || ' ' || unitweight FROM cargo"));
+                Assert.InRange(DateTime.Parse((string)Scalar(db, "SELECT expirationDate FROM cargo")), before.AddHours(48).AddSeconds(-1), DateTime.Now.AddHours(48));
+                Assert.Equal(167L, Scalar(db, "SELECT quantity FROM goodsMarket WHERE id = 100"));
+                Assert.Equal(20L, Scalar(db, "SELECT cash FROM career WHERE id = 1"));
+                Assert.Equal(new[] { "20", "2082", "1648" }, Labels(form, "lb_cash", "lb_goodsPayload", "lb_payload"));
+                Assert.Equal(new[] { "Pilot:170", "Cargo:2082" }, Stations(form));
+                Assert.Equal(new[] { "Beer 20 8 167 2.5 60 0 0 0 1648" }, Trades(form));
             }
         }
     }

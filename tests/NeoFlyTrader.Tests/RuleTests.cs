@@ -10,7 +10,7 @@ namespace NeoFlyTrader.Tests
     [Collection("Form")]
     public class RuleTests
     {
-        const string Cargo = "INSERT INTO cargo VALUES (1, 1, 'Beer', 1, 60, 52, 'LFPG', 130, '2.5', '01/01/2026 00:00:00');";
+        internal const string Cargo = "INSERT INTO cargo VALUES (1, 1, 'Beer', 1, 60, 52, 'LFPG', 130, '2.5', '01/01/2026 00:00:00');";
 
         static string Market(int id, string name, int price, string weight, int stock, string icao, int tradeType)
         {

@@ -109,6 +109,25 @@ namespace NeoFlyTrader.Tests
             Get<Button>(form, "bt_search").PerformClick();
         }
 
+        /// <summary>Answers the message boxes that open next, in order, as a user clicks their buttons.</summary>
+        public static void Answer(params DialogResult[] answers)
+        {
+            var pending = new Queue<DialogResult>(answers);
+            Form answered = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !(form is TraderForm) && form != answered);
+                if (box != null)
+                {
+                    answered = box;
+                    box.DialogResult = pending.Dequeue();
+                    timer.Enabled = pending.Count > 0;
+                }
+            };
+            timer.Start();
+        }
+
         public static bool KeyRefused(Control control, char key)
         {
             var args = new KeyPressEventArgs(key);
