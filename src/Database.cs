@@ -86,6 +86,7 @@ namespace NeoFlyTrader
 
                 planes.Add(plane);
             }
+            myReader.Close();
             return planes;
         }
 
@@ -149,6 +150,7 @@ namespace NeoFlyTrader
 
                 goods.Add(good);
             }
+            myReader.Close();
             return goods;
         }
 

@@ -63,6 +63,7 @@ namespace NeoFlyTrader
                     }
                 }
             }
+            file.Close();
         }
 
         private void bt_search_Click(object sender, EventArgs e)
@@ -250,6 +251,12 @@ namespace NeoFlyTrader
             this.cb_pilots.SelectedItem = this.currentPilot.name;
             this.lb_icao.Text = this.currentPilot.icao;
             this.lb_cash.Text = this.currentPilot.cash.ToString();
+            // With no plane chosen yet (none at the pilot's ICAO since the start) there is
+            // nothing to weigh, and ComputeDatas lists no trade.
+            if (this.currentPlane == null)
+            {
+                return;
+            }
             this.lb_tow.Text = this.currentPlane.maxTakeOfflbs.ToString();
             this.lb_fuelw.Text = this.currentPlane.getFuelOnBoard(database);
             this.lb_goodsPayload.Text = this.currentPlane.getGoodsWeightOnBoard(database);
@@ -315,7 +322,7 @@ namespace NeoFlyTrader
 
         private void ComputeDatas()
         {
-            if (tb_arrival.Text.Length > 0)
+            if (tb_arrival.Text.Length > 0 && this.currentPlane != null)
             {
                 this.database.Open();
                 this.database.RefreshPilot(this.currentPilot);

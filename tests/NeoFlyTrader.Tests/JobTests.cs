@@ -25,6 +25,14 @@ namespace NeoFlyTrader.Tests
                     Labels(form, "lb_icao", "lb_cash", "lb_tow", "lb_fuelw", "lb_goodsPayload", "lb_payload", "lb_fuelPercentage", "lb_payloadPercentage"));
                 Assert.Equal(new[] { "Pilot:170", "Cargo:0" }, Stations(form));
             }
+            // With no plane at the pilot's airport the pilot is still shown, and a search lists nothing to carry.
+            using (var form = StartForm(NewDatabase("UPDATE hangar SET location = 'EDDF' WHERE owner = 1;" + Markets)))
+            {
+                Assert.Equal(new[] { "LFPG", "50000" }, Labels(form, "lb_icao", "lb_cash"));
+                Assert.Empty(Items(form, "cb_planes"));
+                Search(form, "EGLL");
+                Assert.Empty(Trades(form));
+            }
         }
 
         [Fact]

@@ -17,6 +17,13 @@ namespace NeoFlyTrader.Tests
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+        static StandIn()
+        {
+            // Mono hands an exception thrown in an event handler to Application.ThreadException;
+            // thrown again there, it reaches the test's call and fails it.
+            Application.ThreadException += (sender, e) => throw e.Exception;
+        }
+
         public static string NewDatabase(string sql = "")
         {
             string folder = Path.Combine(Path.GetTempPath(), "trader-tests", Guid.NewGuid().ToString("N"));
