@@ -386,30 +386,29 @@ namespace NeoFlyTrader
                                 goodExchanged.unitWeight = Math.Round(good.unitWeight, 2);
                                 goodExchanged.unitPrice = good.unitPrice;
                                 double availablePayload = Int32.Parse(lb_payload.Text);
-                                // Despite its name this is a unit count, not a weight: the units
-                                // that fit in the free payload. Example: 500 lbs free at 2.5 lbs
-                                // per unit gives 200 units.
-                                int maxWeight = (int)Math.Floor(availablePayload / goodExchanged.unitWeight);
+                                // The units that fit in the free payload. Example: 500 lbs free
+                                // at 2.5 lbs per unit gives 200 units.
+                                int unitsToBuy = (int)Math.Floor(availablePayload / goodExchanged.unitWeight);
                                 // A good with no profit at the arrival is listed with zero to buy.
                                 if (goodExchanged.benefitsPerUnit <= 0)
                                 {
-                                    maxWeight = 0;
+                                    unitsToBuy = 0;
                                 }
                                 // The count is capped by stock, then by cash. Example at 10$ per
                                 // unit: 200 units, 150 in stock and 5000$ give 150; with 1000$
                                 // they give 100.
-                                if (maxWeight > good.quantity)
+                                if (unitsToBuy > good.quantity)
                                 {
-                                    maxWeight = good.quantity;
+                                    unitsToBuy = good.quantity;
                                 }
-                                if ((maxWeight * good.unitPrice) > (currentPilot.cash))
+                                if ((unitsToBuy * good.unitPrice) > (currentPilot.cash))
                                 {
-                                    maxWeight = (int)Math.Floor((Double)(currentPilot.cash / good.unitPrice));
+                                    unitsToBuy = (int)Math.Floor((Double)(currentPilot.cash / good.unitPrice));
                                 }
-                                goodExchanged.benefit = maxWeight * goodExchanged.benefitsPerUnit;
-                                goodExchanged.toBuy = maxWeight;
-                                goodExchanged.price = maxWeight * good.unitPrice;
-                                goodExchanged.availablePayload = Math.Floor(availablePayload - ((maxWeight) * (good.unitWeight)));
+                                goodExchanged.benefit = unitsToBuy * goodExchanged.benefitsPerUnit;
+                                goodExchanged.toBuy = unitsToBuy;
+                                goodExchanged.price = unitsToBuy * good.unitPrice;
+                                goodExchanged.availablePayload = Math.Floor(availablePayload - ((unitsToBuy) * (good.unitWeight)));
                                 exchangedGoods.Add(goodExchanged);
                             }
                         }
