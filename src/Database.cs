@@ -115,7 +115,7 @@ namespace NeoFlyTrader
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
             {
-                // Totals are summed as int, matching the floored whole-number weights buyPrice
+                // Totals are summed as int, matching the floored whole-number weights buyGoods
                 // stores.
                 totalweight += myReader.GetInt32(0);
             }

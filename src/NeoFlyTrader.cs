@@ -382,7 +382,7 @@ namespace NeoFlyTrader
                                 goodExchanged.benefitsPerPounds = Math.Round(goodExchanged.benefitsPerUnit / good.unitWeight, 2);
                                 goodExchanged.quantity = good.quantity;
                                 // This rounded unit weight feeds the unit count, while the free
-                                // weight on 363 uses the unrounded value.
+                                // weight below uses the unrounded value.
                                 goodExchanged.unitWeight = Math.Round(good.unitWeight, 2);
                                 goodExchanged.unitPrice = good.unitPrice;
                                 double availablePayload = Int32.Parse(lb_payload.Text);
