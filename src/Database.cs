@@ -47,8 +47,8 @@ namespace NeoFlyTrader
         public bool AirportExists(String icao)
         {
             // Only the presence of a row matters; the coordinates selected are never read.
-            String sqlNewJob = "SELECT lonx,laty FROM airport WHERE ident = @ident";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT lonx,laty FROM airport WHERE ident = @ident";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             // The ident is upper-cased before matching; other lookups by location pass the icao as
             // given.
             myCommand.Parameters.AddWithValue("@ident", icao.ToUpper());
@@ -61,8 +61,8 @@ namespace NeoFlyTrader
         internal List<Plane> GetPlanesAtIcao(String icao, int owner)
         {
             List<Plane> planes = new List<Plane>();
-            String sqlNewJob = "SELECT * FROM hangar JOIN aircraftdata ON hangar.Aircraft = aircraftdata.Aircraft WHERE location=@location and owner=@owner";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT * FROM hangar JOIN aircraftdata ON hangar.Aircraft = aircraftdata.Aircraft WHERE location=@location and owner=@owner";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@location", icao);
             myCommand.Parameters.AddWithValue("@owner", owner.ToString());
             SQLiteDataReader myReader = myCommand.ExecuteReader();
@@ -93,8 +93,8 @@ namespace NeoFlyTrader
         internal int GetCurrentFuel(int id)
         {
             int currentfuel = 0;
-            String sqlNewJob = "SELECT currentFuel FROM hangar WHERE id=@id";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT currentFuel FROM hangar WHERE id=@id";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@id", id.ToString());
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             // With no hangar row for the id the fuel stays 0; with several, the last one wins.
@@ -109,8 +109,8 @@ namespace NeoFlyTrader
         internal int GetTotalGoodsWeightInPlane(int id)
         {
             int totalweight = 0;
-            String sqlNewJob = "SELECT totalweight FROM cargo WHERE planeid=@planeid";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT totalweight FROM cargo WHERE planeid=@planeid";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@planeid", id);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -126,8 +126,8 @@ namespace NeoFlyTrader
         public List<Good> LoadGoodsAtIcao(String icao)
         {
             List<Good> goods = new List<Good>();
-            String sqlNewJob = "SELECT * FROM goodsMarket WHERE location=@location";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT * FROM goodsMarket WHERE location=@location";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@location", icao);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -157,8 +157,8 @@ namespace NeoFlyTrader
         internal int GetGoodTtl(String goodName)
         {
             int ttl = 0;
-            String sqlNewJob = "SELECT ttl FROM goods WHERE name=@name";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT ttl FROM goods WHERE name=@name";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", goodName);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -172,8 +172,8 @@ namespace NeoFlyTrader
         internal List<String> GetGoodsNames()
         {
             List<String> goodsnames = new List<String>();
-            String sqlNewJob = "SELECT name FROM goods";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT name FROM goods";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
             {
@@ -186,8 +186,8 @@ namespace NeoFlyTrader
         internal int GetGoodType(String goodName)
         {
             int type = 0;
-            String sqlNewJob = "SELECT type FROM goods WHERE name=@name";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT type FROM goods WHERE name=@name";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", goodName);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -201,8 +201,8 @@ namespace NeoFlyTrader
         internal Double GetGoodWeight(String goodName)
         {
             Double weight = 0;
-            String sqlNewJob = "SELECT unitweight FROM goods WHERE name=@name";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT unitweight FROM goods WHERE name=@name";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", goodName);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -217,8 +217,8 @@ namespace NeoFlyTrader
         internal int GetGlobalGoodPrice(String good)
         {
             int unitprice = 0;
-            String sqlNewJob = "SELECT unitprice FROM goods WHERE name=@name";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT unitprice FROM goods WHERE name=@name";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", good);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -232,8 +232,8 @@ namespace NeoFlyTrader
         internal double GetGoodPriceAtIcao(String good, String icao)
         {
             double unitprice = 0;
-            String sqlNewJob = "SELECT unitprice FROM goodsMarket WHERE name=@name AND location=@location";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT unitprice FROM goodsMarket WHERE name=@name AND location=@location";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", good);
             myCommand.Parameters.AddWithValue("@location", icao);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
@@ -249,8 +249,8 @@ namespace NeoFlyTrader
         internal float GetGoodProbability(string goodName)
         {
             float probability = 0;
-            String sqlNewJob = "SELECT probability FROM goods WHERE name=@name";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT probability FROM goods WHERE name=@name";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", goodName);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -288,8 +288,8 @@ namespace NeoFlyTrader
             def.Add("Whiskey", 1200);
 
             int quantity = 0;
-            String sqlNewJob = "SELECT avg(quantity) FROM goodsMarket WHERE name=@name";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT avg(quantity) FROM goodsMarket WHERE name=@name";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@name", goodName);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
@@ -319,8 +319,8 @@ namespace NeoFlyTrader
         internal int GetNextGoodId()
         {          
             
-            String sqlNewJob = "SELECT max(id) from goodsMarket";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT max(id) from goodsMarket";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             myReader.Read();
             int id = 1;
@@ -342,8 +342,8 @@ namespace NeoFlyTrader
         internal void AddGood(Good good)
         {
             int nextId = GetNextGoodId();
-            String sqlNewJob = "INSERT INTO goodsMarket VALUES(@id, @name, @type, @unitPrice, @unitWeight, @quantity, @location, @tradeType, @refreshDate, @ttl)";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "INSERT INTO goodsMarket VALUES(@id, @name, @type, @unitPrice, @unitWeight, @quantity, @location, @tradeType, @refreshDate, @ttl)";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@id", nextId);
             myCommand.Parameters.AddWithValue("@name", good.name);
             myCommand.Parameters.AddWithValue("@type", good.type);
@@ -361,8 +361,8 @@ namespace NeoFlyTrader
 
         internal void RemoveGoods(String icao)
         {
-            String sqlNewJob = "DELETE FROM goodsMarket WHERE Location=@location";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "DELETE FROM goodsMarket WHERE Location=@location";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@location", icao);
             myCommand.ExecuteNonQuery();
             myCommand.Dispose();
@@ -372,8 +372,8 @@ namespace NeoFlyTrader
         {
 
             List<Pilot> res = new List<Pilot>();
-            String sqlNewJob = "SELECT name,pilotCurrentICAO,id,cash FROM career";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT name,pilotCurrentICAO,id,cash FROM career";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             while (myReader.Read())
             {
@@ -392,8 +392,8 @@ namespace NeoFlyTrader
         internal Pilot GetCurrentPilot(List<Pilot> pilots)
         {
             int id = 0;
-            String sqlNewJob = "SELECT pilotID FROM currentpilot";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT pilotID FROM currentpilot";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             // If currentpilot holds several rows, the last one read wins; with none, id stays 0
             // and usually no pilot matches, so null is returned.
@@ -416,8 +416,8 @@ namespace NeoFlyTrader
         internal long GetPilotCash(int id)
         {
             long cash = 0; 
-            String sqlNewJob = "SELECT cash FROM career WHERE id=@id";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT cash FROM career WHERE id=@id";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@id", id);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             // A missing pilot id yields zero cash rather than an error.
@@ -433,8 +433,8 @@ namespace NeoFlyTrader
         internal string GetPilotPosition(int id)
         {
             String icao = "";
-            String sqlNewJob = "SELECT pilotCurrentICAO FROM career WHERE id=@id";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT pilotCurrentICAO FROM career WHERE id=@id";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@id", id);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             // A missing pilot id yields an empty position string.
@@ -455,8 +455,8 @@ namespace NeoFlyTrader
 
         internal int GetNextCargoId()
         {
-            String sqlNewJob = "SELECT max(id) from cargo";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT max(id) from cargo";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
             myReader.Read();
             int id = 1;
@@ -479,8 +479,8 @@ namespace NeoFlyTrader
             Boolean have = false;
             // True when any cargo shares a good name with a market row at this airport, not
             // necessarily cargo bought there.
-            String sqlNewJob = "SELECT * FROM cargo JOIN goodsMarket ON cargo.name=goodsMarket.name WHERE location=@location";
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            String sql = "SELECT * FROM cargo JOIN goodsMarket ON cargo.name=goodsMarket.name WHERE location=@location";
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@location", icao);
             SQLiteDataReader myReader = myCommand.ExecuteReader();
 
@@ -497,9 +497,9 @@ namespace NeoFlyTrader
             // The id is max(id)+1 read just before the insert, so two writers on the same database
             // between these steps would pick the same id.
             int nextId = GetNextCargoId();
-            String sqlNewJob = "INSERT INTO cargo VALUES(@id, @planeId, @name, @type, @buyPrice, @quantity, @locationBuy, @totalWeight, @unitweight, @expirationDate)";
+            String sql = "INSERT INTO cargo VALUES(@id, @planeId, @name, @type, @buyPrice, @quantity, @locationBuy, @totalWeight, @unitweight, @expirationDate)";
 
-            SQLiteCommand myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            SQLiteCommand myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@id", nextId);
             myCommand.Parameters.AddWithValue("@planeId", cargo.planeId);
             myCommand.Parameters.AddWithValue("@name", cargo.name);
@@ -517,10 +517,10 @@ namespace NeoFlyTrader
 
             // Stock is reduced by name and location only; every market row matching both is
             // decremented, and nothing stops quantity going below zero.
-            sqlNewJob = "UPDATE goodsMarket SET quantity=quantity-@quantity WHERE name=@name" +
+            sql = "UPDATE goodsMarket SET quantity=quantity-@quantity WHERE name=@name" +
                 " AND location=@location";
 
-            myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@quantity", cargo.quantity);
             myCommand.Parameters.AddWithValue("@name", cargo.name);
             myCommand.Parameters.AddWithValue("@location", cargo.locationBuy);
@@ -533,9 +533,9 @@ namespace NeoFlyTrader
             // leaves 3200. The int product is computed before widening to long.
             long cash = pilot.cash - (cargo.buyPrice * cargo.quantity);
 
-            sqlNewJob = "UPDATE career SET cash=@cash WHERE id=@id";
+            sql = "UPDATE career SET cash=@cash WHERE id=@id";
 
-            myCommand = new SQLiteCommand(sqlNewJob, myConnection);
+            myCommand = new SQLiteCommand(sql, myConnection);
             myCommand.Parameters.AddWithValue("@cash", cash.ToString());
             myCommand.Parameters.AddWithValue("@id", pilot.id);
             myCommand.ExecuteNonQuery();
