@@ -268,7 +268,7 @@ namespace NeoFlyTrader
             this.lb_fuelPercentage.Text = (Math.Floor((double)(100 * this.currentPlane.currentFuel / this.currentPlane.fuelCaplbs))).ToString() + "%";
             // Payload share is pilot, mission and goods over what remains after fuel and empty
             // weight, rounded up. Example: 300 / (3000 − 400 − 1800) = 37.5, shown as 38%.
-            this.lb_payloadPercentage.Text = (Math.Ceiling((Double)(100 * (Double.Parse(tb_pilotWeight.Text) + Double.Parse(tb_missionPayload.Text) + Double.Parse(this.lb_goodsPayload.Text)) / ((Double)this.currentPlane.maxTakeOfflbs - (Double)this.currentPlane.currentFuel - (Double)this.currentPlane.emptyWeightlbs)))).ToString() + "%";
+            this.lb_payloadPercentage.Text = (Math.Ceiling(100 * (Double.Parse(tb_pilotWeight.Text) + Double.Parse(tb_missionPayload.Text) + Double.Parse(this.lb_goodsPayload.Text)) / (this.currentPlane.maxTakeOfflbs - this.currentPlane.currentFuel - this.currentPlane.emptyWeightlbs))).ToString() + "%";
 
             RefreshLoads();
         }
